@@ -1,0 +1,7 @@
+namespace AstroLib.AstroCards
+{
+    public class MinorArcana : Card
+    {
+        public Suit Suit { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using AstroLib.Spreads;
+using System.Collections.Generic;
+
+namespace AstroLib.Readers
+{
+    public interface ISpreadReader
+    {
+        IEnumerable<Spread> GetSpreads();
+    }
+}
